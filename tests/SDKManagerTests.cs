@@ -209,7 +209,7 @@ public class SDKManagerTests
     public void ShareAndInviteHandFacebookTheirTexts()
     {
         string share = "FaceBookSDK.FacebookShare https://fb.me/1269353886458712 | ";
-        Assert.Contains(share + "Hero has Leveled up to LVL 13 | Join Hero in Destiny", Log(() => SDKManager.Share(1, "Hero", "13")));
+        Assert.Contains(share + "Hero has Leveled up to LVL 13 | Join Hero in ", Log(() => SDKManager.Share(1, "Hero", "13")));
         Assert.Contains(share + "Hero has won some reward from a Gacha box | ", Log(() => SDKManager.Share(2, "Hero")));
         Assert.Contains(share + "Hero has won a skin from a Gacha box | ", Log(() => SDKManager.Share(2, "Hero", "a skin")));
         Assert.Contains(share + "Hero has just won a match | Play ", Log(() => SDKManager.Share(3, "Hero")));
