@@ -26,7 +26,6 @@ public class PlayMobileSDK
     public static void SwitchAccount()
     {
         Debug.Log("PlayMobileSDK.SwitchAccount ends session " + sessionToken);
-        sessionToken = null;
         LoginSDK(gameId);
     }
 
