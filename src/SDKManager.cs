@@ -86,7 +86,7 @@ public class SDKManager{
 	public static void IsLoginSet(bool flag)
 	{
 		ShowDebug("IsLoginSet","flag",flag.ToString());
-		isLogin = !flag;
+		isLogin = flag;
 	}
 
     public static byte GetPlatform()

@@ -225,4 +225,13 @@ public class SDKManagerTests
         Assert.Equal(string.Empty, SDKManager.GetChineseStoreUrl());
         Assert.Equal(string.Empty, SDKManager.VNPaymentUrl());
     }
+
+    [Fact]
+    public void IsLoginSetLogsAndStoresTheFlag()
+    {
+        Assert.Contains("IsLoginSet flag True", Log(() => SDKManager.IsLoginSet(true)));
+        Assert.True(SDKManager.isLogin);
+        SDKManager.IsLoginSet(false);
+        Assert.False(SDKManager.isLogin);
+    }
 }
