@@ -764,9 +764,9 @@ public class SDKManager{
         }
     }
 	
-	public static void ConsumeCallBack(object[] ret2)
+	public static void ConsumeCallBack(object[] ret)
     {
-        if ((bool)ret2[0])
+        if ((bool)ret[0])
         {
 			if (!string.IsNullOrEmpty(TrackProductID))
 			{
@@ -876,7 +876,7 @@ public class SDKManager{
 
     static DotJsonResult ReturnDotJsonStr(string JsonStyle, string JsonStr)
     {
-        bool iten = false;
+        bool backFlag = false;
         string statusStr = string.Empty;
         string messageStr = string.Empty;
         DotJsonResult result = new DotJsonResult();
@@ -892,21 +892,21 @@ public class SDKManager{
             }
             else
             {
-                iten = true;
+                backFlag = true;
             }
         }
         else
         {
-            iten = true;
+            backFlag = true;
         }
         ShowDebug("ReturnDotJsonStr", "statusStr", statusStr);
         ShowDebug("ReturnDotJsonStr", "messageStr", messageStr);
-        ShowDebug("ReturnDotJsonStr", "backFlag", iten.ToString());
+        ShowDebug("ReturnDotJsonStr", "backFlag", backFlag.ToString());
         ShowDebug("ReturnDotJsonStr", "JsonStyle", JsonStyle);
 
         if (JsonStyle == "login")
         {
-            if (iten)
+            if (backFlag)
             {
                 result.resultFlag = 2;
             }
@@ -924,7 +924,7 @@ public class SDKManager{
         }
         else if (JsonStyle == "reg")
         {
-            if (iten)
+            if (backFlag)
             {
                 result.resultFlag = 2;
             }
