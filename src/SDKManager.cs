@@ -203,7 +203,7 @@ public class SDKManager{
             JsonData ja = JsonMapper.ToObject(info);
             if (ja != null)
             {
-                System.Collections.IDictionary iDic =(System.Collections.IDictionary)ja;
+                IDictionary iDic = ja;
                 if (iDic.Contains("UserId"))
                 {
                     strUserId = (string)ja["UserId"];
