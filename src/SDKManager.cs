@@ -228,8 +228,7 @@ public class SDKManager{
 
     public static bool NeedAddSDKUserID()
     {
-        bool isNeed = false;
-        return isNeed;
+        return false;
     }
 
     public static string GetSDKUserID()
@@ -261,7 +260,6 @@ public class SDKManager{
 	
     public static void InitSDK()
     {
-        string chaStr = string.Empty;
         SDKPlatform = 2;
         ShowDebug("InitSDK", "SDKPlatform", SDKPlatform.ToString());
 
@@ -277,7 +275,7 @@ public class SDKManager{
 
         TapjoyWrapper.initTapjoyWrapper();
 
-        chineseChannelStr = chaStr;
+        chineseChannelStr = string.Empty;
         IsInited = true;
         ShowDebug("InitSDK", "IsInited", IsInited.ToString());
     }
@@ -952,8 +950,7 @@ public class SDKManager{
 
     static void DotLoginOrRegCallBack(object[] ret)
     {
-        DotJsonResult DotJson = new DotJsonResult();
-        DotJson = ReturnDotJsonStr(ret[0].ToString(), ret[1].ToString());
+        DotJsonResult DotJson = ReturnDotJsonStr(ret[0].ToString(), ret[1].ToString());
         if (ret[0].ToString() == "login")
         {
             if (OnLoginResult != null)
@@ -985,8 +982,7 @@ public class SDKManager{
 
     public static bool IsVNChannel()
     {
-        bool tempBool = false;
-        return tempBool;
+        return false;
     }
 
     public static string VNPaymentUrl()
@@ -1144,17 +1140,13 @@ public class SDKManager{
     //url
     public static string GetCIBFBUrl()
     {
-        string urlStr = string.Empty;
-        urlStr = "https://fb.me/1269353886458712";
-        return urlStr;
+        return "https://fb.me/1269353886458712";
     }
 
     //store url
     public static string GetCIBStoreUrl()
     {
-        string urlStr = string.Empty;
-        urlStr = "https://play.google.com/store/apps/details?id=com.jalnorex.dot";
-        return urlStr;
+        return "https://play.google.com/store/apps/details?id=com.jalnorex.dot";
     }
     #endregion
 }
